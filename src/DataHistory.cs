@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using JJServer;
 using WelteRia.cs;
-using BarcodeLib;
 using ZXing.Common;
 using ZXing;
 using System.Drawing;
@@ -18,7 +17,6 @@ using System.Net.Http;
 using System.Data;
 using System.Text.RegularExpressions;
 using DevExpress.XtraEditors;
-using DevExpress.Utils.Menu;
 using MySql.Data.MySqlClient;
 
 namespace WelteRia
