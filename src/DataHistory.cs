@@ -74,10 +74,10 @@ namespace WelteRia
                 string timeOp = "DBExcTime";
                 if (RadioKD.Checked == true)
                     timeOp = "OprTime";
-                // Window is start day's midnight (exclusive, ">") to the midnight after the end
-                // day (inclusive, "<="), so the whole end day is covered. With start and end both
-                // set to one day D, rows after D 00:00:00 up to D+1 00:00:00 match.
-                string sql = "select * from trans_history where " + timeOp+ " >'" + dateStart.DateTime.Date.ToString("yyyy-MM-dd") + "' and "+ timeOp + " <='" + dateEnd.DateTime.Date.AddDays(1).ToString("yyyy-MM-dd") + "'" + partSql;
+                // Window is start day's midnight (inclusive, ">=") to the midnight after the end
+                // day (exclusive, "<"), so the whole end day is covered. With start and end both
+                // set to one day D, rows from D 00:00:00 up to, not including, D+1 00:00:00 match.
+                string sql = "select * from trans_history where " + timeOp+ " >='" + dateStart.DateTime.Date.ToString("yyyy-MM-dd") + "' and "+ timeOp + " <'" + dateEnd.DateTime.Date.AddDays(1).ToString("yyyy-MM-dd") + "'" + partSql;
                 MainForm.logger.Info("Mysql sql=" + sql);
                 DataSet ds = DoDBMySql.Query(sql);
                 BindingSource bindingSource = new BindingSource();
@@ -186,7 +186,7 @@ namespace WelteRia
                      this.gridView1.GetRowCellValue(t_i, "ItemStatus").ToString();
                     string Details =
                         this.gridView1.GetRowCellValue(t_i, "ItemsDetails").ToString();
-                    if (!Status.Equals("未打印"))
+                    if (!MZCY.TransItemStatus(Status).Equals("未打印"))
                     {
                         hasxxcx = true;
                     }
