@@ -55,6 +55,8 @@ namespace WelteRia
             if (MainForm.MainHandle == null)
             {
                 MainForm mainForm = new MainForm();
+                // Mono maximizes the window only after Load, where MainForm sizes its panels from its size.
+                mainForm.Size = Screen.PrimaryScreen.WorkingArea.Size;
                 mainForm.FormClosed += (s, a) => this.Close();
                 mainForm.Show();
             }
