@@ -187,7 +187,7 @@ namespace WelteRia.Tests
         [Fact]
         public void LocalList_ShowsTodaysPrints_AndRefreshReloads()
         {
-            using (var labeller = new Labeller())
+            using (new Labeller())
             {
                 var records = Records();
                 Print(records, new[] { 0, 1 });
