@@ -38,20 +38,26 @@ namespace WelteRia.Tests
         {
             if (ui != null) return;
             var ready = new ManualResetEvent(false);
+            Exception failure = null;
             var t = new Thread(() =>
             {
-                var c = new Control();
-                c.CreateControl();
-                ui = c;
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) => Answer();
-                timer.Start();
+                try
+                {
+                    var c = new Control();
+                    c.CreateControl();
+                    var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                    timer.Tick += (s, e) => Answer();
+                    timer.Start();
+                    ui = c;
+                }
+                catch (Exception e) { failure = e; } // no display, for one
                 ready.Set();
-                Application.Run();
+                if (failure == null) Application.Run();
             }) { IsBackground = true };
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             ready.WaitOne();
+            if (failure != null) throw failure;
             Sql("delete from nurse_info");
             Sql("insert into nurse_info values ('张护士','123'),('李护士','456')");
             Ui(() => new Login().Show());
@@ -127,10 +133,15 @@ namespace WelteRia.Tests
             foreach (var r in rows) grid.Rows[r].Selected = true;
         });
 
-        public static void Search(DataHistory page, DateTime day) => Ui(() =>
+        /// <summary>Searches one day with these boxes filled, the others empty.</summary>
+        public static void Search(DataHistory page, DateTime day, string barcode = "", string card = "", string name = "", string oper = "") => Ui(() =>
         {
             Get<DevExpress.XtraEditors.DateEdit>(page, "dateStart").DateTime = day;
             Get<DevExpress.XtraEditors.DateEdit>(page, "dateEnd").DateTime = day;
+            Get<TextBox>(page, "TextSearhItemID").Text = barcode;
+            Get<TextBox>(page, "TextSearhCardNo").Text = card;
+            Get<TextBox>(page, "TextSearhName").Text = name;
+            Get<TextBox>(page, "TextCAOZY").Text = oper;
             Get<Button>(page, "BSearch").PerformClick();
         });
 

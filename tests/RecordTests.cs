@@ -52,15 +52,11 @@ namespace WelteRia.Tests
             Sql("update trans_history set PrinterDev='李护士' where Barcode='B3'");
             Sql("update trans_history set OprTime='2020-01-01' where Barcode='B1'");
             var page = (DataHistory)Menu("记录查询");
-            List<string> Find(string barcode, string card, string name, string oper) => Ui(() =>
+            List<string> Find(string barcode, string card, string name, string oper)
             {
-                Get<TextBox>(page, "TextSearhItemID").Text = barcode;
-                Get<TextBox>(page, "TextSearhCardNo").Text = card;
-                Get<TextBox>(page, "TextSearhName").Text = name;
-                Get<TextBox>(page, "TextCAOZY").Text = oper;
-                Search(page, DateTime.Today);
-                return Grid(page).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Barcode"].Value.ToString()).ToList();
-            });
+                Search(page, DateTime.Today, barcode, card, name, oper);
+                return Ui(() => Grid(page).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Barcode"].Value.ToString()).ToList());
+            }
             Assert.Equal(new[] { "B3" }, Find("B3", "P1", "患者P1", ""));
             Assert.Equal(new[] { "B2", "B3" }, Find("", "P2", "患者P1", ""));
             Assert.Equal(new[] { "B1" }, Find("", "", "患者P1", ""));
@@ -156,6 +152,7 @@ namespace WelteRia.Tests
                 var records = Records();
                 Print(records, new[] { 0 });
                 var dayly = (DaylyHistory)Menu("本地当日打印记录");
+                Click(dayly, "uiButton1");
                 foreach (Form page in new Form[] { records, dayly })
                 {
                     Ui(() => Tabs.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)page.Parent);
