@@ -43,6 +43,8 @@ namespace WelteRia.Tests
             {
                 try
                 {
+                    // An exception in a handler is kept with the messages, not shown in a dialog that nothing closes.
+                    Application.ThreadException += (s, e) => Shown.Add(e.Exception.ToString());
                     var c = new Control();
                     c.CreateControl();
                     var timer = new System.Windows.Forms.Timer { Interval = 50 };
