@@ -114,8 +114,7 @@ namespace WelteRia
             {
                 if (e.Value != null)
                 {
-                    string DispVal = MZCY.TransItemStatus(e.Value.ToString());
-                    e.DisplayText = DispVal;
+                    e.DisplayText = MZCY.TransItemStatus(e.Value.ToString());
                 }
             }
         }
@@ -223,8 +222,7 @@ namespace WelteRia
                     if (RecpOnly.Checked == false)
                     {
                         data.sgxx = formattedText;
-                        Boolean canDis = MZCY.CanDispense(data.sgname);
-                        if (canDis == true)
+                        if (MZCY.CanDispense(data.sgname))
                         {
                             data.bqtype = 1;
                         }
@@ -317,7 +315,7 @@ namespace WelteRia
                     // as printable again on the next search.
                     string upSql = "Update trans_history Set ItemStatus='0', PrintTime=NULL ,PrinterDev='' where ID in(" + sAllid + ")";
                     MainForm.logger.Info("Mysql sql=" + upSql);
-                    int i_Edit = DoDBMySql.ExecuteSql(upSql);
+                    DoDBMySql.ExecuteSql(upSql);
                 }
                 // Re-runs the search with the current filters so the grid reflects the update.
                 // This also runs when no valid ID was collected.

@@ -80,8 +80,7 @@ namespace WelteRia
             {
                 if (e.Value != null)
                 {
-                    var stat = MZCY.TransItemStatus(e.Value.ToString());
-                    e.DisplayText = stat;
+                    e.DisplayText = MZCY.TransItemStatus(e.Value.ToString());
                 }
             }
         }
@@ -89,7 +88,7 @@ namespace WelteRia
         {
             if (e.Column != null && e.Column.FieldName == "ItemName")
             {
-                string Details = gridView1.GetRowCellValue(e.RowHandle, "ItemsDetails").ToString(); ;
+                string Details = gridView1.GetRowCellValue(e.RowHandle, "ItemsDetails").ToString();
                 var def = new ItemsShowBox(Details);
                 // The box is modeless, so each click opens another window.
                 def.Show();
@@ -110,7 +109,6 @@ namespace WelteRia
             }
             if (e.Column.Name == "ItemDetails1")
             {
-                object vs = e.CellValue;
             }
         }
         private void gridView1_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
@@ -143,7 +141,6 @@ namespace WelteRia
             {
                 // Selected handles outside the data-row range, such as group rows, are skipped.
                 if (i < 0 || i >= gridView1.DataRowCount)continue;
-                var row = gridView1.GetDataRow(i);
                 var Barcode = gridView1.GetRowCellValue(i, "Barcode").ToString();
                 var Tuble = gridView1.GetRowCellValue(i, "Tuble").ToString();
                 var ItemName = gridView1.GetRowCellValue(i, "ItemName").ToString();
@@ -155,9 +152,7 @@ namespace WelteRia
                 // The print time is the moment of reprinting, not the stored print time of the
                 // row.
                 var PrintTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                var ItemStatus = gridView1.GetRowCellValue(i, "ItemStatus").ToString();
                 var ItemDetail = gridView1.GetRowCellValue(i, "ItemsDetails").ToString();
-                string Printdev = "LOCAL";
 
                 PatientDatail pd = new PatientDatail();
                 pd.jyDatas = new List<jyData>();
@@ -165,8 +160,8 @@ namespace WelteRia
                 Patient_Info pi = new Patient_Info();
                 pi.Name = gridView1.GetRowCellValue(i, "PatName").ToString();
                 pi.CardNo = gridView1.GetRowCellValue(i, "PatID").ToString();
-                pi.Sex = gridView1.GetRowCellValue(i, "PatSex").ToString(); ;
-                pi.Age = gridView1.GetRowCellValue(i, "PatAge").ToString(); ;
+                pi.Sex = gridView1.GetRowCellValue(i, "PatSex").ToString();
+                pi.Age = gridView1.GetRowCellValue(i, "PatAge").ToString();
                 pi.BedNo = "";
 
                 pd.PatientInfo = pi;

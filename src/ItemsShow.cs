@@ -53,8 +53,7 @@ namespace WelteRia
             base.OnMouseMove(e);
             if (this.ClientRectangle.Contains(e.Location))
             {
-                string strtip = mjyData.itemInfo;
-                _toolTip.SetToolTip(this, strtip);
+                _toolTip.SetToolTip(this, mjyData.itemInfo);
             }
         }
         protected override void OnMouseLeave(EventArgs e)
@@ -70,8 +69,7 @@ namespace WelteRia
         /// </summary>
         protected void OnChildMouseMove(object sender, MouseEventArgs e)
         {
-            string strtip = mjyData.itemInfo;
-            _toolTip.SetToolTip(this, strtip);
+            _toolTip.SetToolTip(this, mjyData.itemInfo);
         }
         protected override void Dispose(bool disposing)
         {

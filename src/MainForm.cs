@@ -240,8 +240,7 @@ namespace WelteRia
 
         private void BLogOut_Click(object sender, EventArgs e)
         {
-            DialogResult dialogResult;
-            dialogResult = MessageBox.Show("是否退出当前账号", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dialogResult = MessageBox.Show("是否退出当前账号", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dialogResult == DialogResult.Yes)
             {
                 // Hidden rather than closed, so open tabs and their forms are kept across logout.
