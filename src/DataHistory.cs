@@ -141,7 +141,7 @@ namespace WelteRia
                 MessageBox.Show("请先选择需要打印的试管");
                 return;
             }
-            bool hasxxcx = false;
+            bool hasAbnormalStatus = false;
             int[] t_rows = gridView1.GetSelectedRows();
             PatientDatail patientDatail = new PatientDatail();
             Patient_Info patInfo = new Patient_Info();
@@ -187,7 +187,7 @@ namespace WelteRia
                         this.gridView1.GetRowCellValue(t_i, "ItemsDetails").ToString();
                     if (!MZCY.TransItemStatus(Status).Equals("未打印"))
                     {
-                        hasxxcx = true;
+                        hasAbnormalStatus = true;
                     }
                     jyData data = new jyData();
                     data.sgname = tuble;
@@ -264,7 +264,7 @@ namespace WelteRia
             patientDatail.OrginDatas = orginDatas;
             // The status confirmation comes after the loop, so the same-patient check always runs
             // first. Answering No sends nothing.
-            if (hasxxcx == true)
+            if (hasAbnormalStatus == true)
             {
                 DialogResult result = MessageBox.Show("所选项目部分状态异常,是否确认打印？", "提示", MessageBoxButtons.YesNo);
                 if (result == DialogResult.No)

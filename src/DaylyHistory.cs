@@ -89,9 +89,9 @@ namespace WelteRia
             if (e.Column != null && e.Column.FieldName == "ItemName")
             {
                 string Details = gridView1.GetRowCellValue(e.RowHandle, "ItemsDetails").ToString();
-                var def = new ItemsShowBox(Details);
+                var showBox = new ItemsShowBox(Details);
                 // The box is modeless, so each click opens another window.
-                def.Show();
+                showBox.Show();
             }
 
         }

@@ -159,16 +159,16 @@ namespace WelteRia
         /// </summary>
         public void RemoveTabPage(XtraTabControl tabControl, EventArgs e)
         {
-            ClosePageButtonEventArgs evce = (ClosePageButtonEventArgs)e;
+            ClosePageButtonEventArgs closeArgs = (ClosePageButtonEventArgs)e;
             // The key is read from Tooltip, which AddTabpage sets to the same value as Name and
             // the dictionary key.
-            string newPageName = evce.Page.Tooltip;
+            string pageName = closeArgs.Page.Tooltip;
             // The system settings tab is never closed.
-            if (newPageName.Equals("系统参数设置"))
+            if (pageName.Equals("系统参数设置"))
                 return;
             foreach (XtraTabPage item in tabControl.TabPages)
             {
-                if (item.Name == newPageName)
+                if (item.Name == pageName)
                 {
                     tabControl.TabPages.Remove(item);
                     // Returning right after Remove ends the enumeration before the changed
@@ -177,7 +177,7 @@ namespace WelteRia
                     item.Dispose();
 
                     // 字典删除
-                    TabPageDic.Remove(newPageName);
+                    TabPageDic.Remove(pageName);
 
                     return;
                 }
