@@ -71,7 +71,7 @@ namespace WelteRia.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
             {
-                Shown.Add((string)Get<string>(f, "msgbox_text"));
+                Shown.Add(Get<string>(f, "msgbox_text"));
                 f.DialogResult = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
             }
         }
@@ -130,7 +130,7 @@ namespace WelteRia.Tests
         /// <summary>Selects these rows of a page's grid as a user does.</summary>
         public static void Select(Form page, params int[] rows) => Ui(() =>
         {
-            var grid = (DataGridView)Get<GridView>(page, "gridView1").GridControl;
+            var grid = Get<GridView>(page, "gridView1").GridControl;
             grid.ClearSelection();
             foreach (var r in rows) grid.Rows[r].Selected = true;
         });

@@ -17,13 +17,13 @@ namespace WelteRia.Tests
     public class CloseLast : ITestCaseOrderer
     {
         public IEnumerable<T> OrderTestCases<T>(IEnumerable<T> cases) where T : ITestCase =>
-            cases.OrderBy(c => c.TestMethod.Method.Name == nameof(Jobs.ClosingMainWindow_StopsThreadAndEndsProgram));
+            cases.OrderBy(c => c.TestMethod.Method.Name == nameof(ProgramTests.ClosingMainWindow_StopsThreadAndEndsProgram));
     }
 
     [TestCaseOrderer("WelteRia.Tests.CloseLast", "WelteRia.Tests")]
-    public partial class Jobs
+    public partial class ProgramTests
     {
-        public Jobs() { Start(); }
+        public ProgramTests() { Start(); }
 
         static bool Red(PictureBox p) => Ui(() => ((Bitmap)p.BackgroundImage).GetPixel(0, 0).R > 200 && ((Bitmap)p.BackgroundImage).GetPixel(0, 0).G < 100);
         void Tick() => Ui(() => Call(Main, "StatusFrash_Tick", null, EventArgs.Empty));

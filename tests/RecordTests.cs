@@ -12,7 +12,7 @@ using static WelteRia.Tests.App;
 
 namespace WelteRia.Tests
 {
-    public partial class Jobs
+    public partial class ProgramTests
     {
         static readonly string Today = DateTime.Today.ToString("yyyy-MM-dd");
 
@@ -32,7 +32,7 @@ namespace WelteRia.Tests
         }
 
         static string Status(string barcode) => (string)Rows("Barcode='" + barcode + "'").Rows[0]["ItemStatus"];
-        static DataGridView Grid(Form page) => (DataGridView)Get<GridView>(page, "gridView1").GridControl;
+        static DataGridView Grid(Form page) => Get<GridView>(page, "gridView1").GridControl;
         static string Cell(Form page, int row, string column) => Ui(() => Convert.ToString(Grid(page).Rows[row].Cells[column].FormattedValue));
 
         [Fact]
@@ -172,7 +172,7 @@ namespace WelteRia.Tests
                     Assert.Equal(Color.Purple.ToArgb(), style.Appearance.BackColor.ToArgb());
                 }
                 var boxes = new[] { "TextSearhCardNo", "TextSearhName", "TextSearhItemID", "TextCAOZY" };
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < boxes.Length; i++)
                 {
                     Ui(() => Get<TextBox>(records, boxes[i]).Text = "x");
                     Ui(() => Call(records, "PicClear" + (i + 1) + "_Click", null, EventArgs.Empty));
