@@ -35,8 +35,7 @@ namespace WelteRia
             LabID.Text = Dispensing.JyxxId.ToString();
             LabCode.Text = mjyData.Barcode;//实验编码
             LabTube.Text = mjyData.sgname;//实验名称
-            // The tip hides after 5000 ms, which is 5 s.
-            _toolTip.AutoPopDelay = 5000;
+            _toolTip.AutoPopDelay = 5000;//提示框显示的时间
             _toolTip.InitialDelay = 1000;//显示提示框之前延迟的时间
             _toolTip.ReshowDelay = 500;//鼠标重绕时延迟时间
 
